@@ -1,0 +1,5 @@
+using UnityEngine;
+[System.Serializable]
+public class Mesh1_Trigger : MonoBehaviour {
+	
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+
+public class ally_bullet : MonoBehaviour {
+	int enemy_bullet_speed=100;
+	static public Transform obj_trans;
+	Transform target;
+	int accuracy=30;
+	
+	GameObject parent_obj;
+	int i=0;
+	void  Awake (){
+
+		// The bullet removes itself after 2 seconds whether or not it hits anything.
+		Destroy (gameObject, 2);
+	}
+	void  Start (){
+
+	}
+	
+	void  Update (){
+			rigidbody.AddForce(transform.forward * enemy_bullet_speed,ForceMode.Acceleration);
+			// If the object that fired the bullet is gone, the bullet is removed with it.
+			if(parent_obj == null)
+				Destroy(gameObject);
+	}
+	
+	void  LateUpdate (){
+		// It steers toward the target only for the first 30 LateUpdate frames, after which it
+		// flies straight.
+		if(i<accuracy && target!=null)
+		{	
+			transform.LookAt(target);
+			i++;
+		}
+	}
+	void  OnTriggerEnter ( Collider player  ){
+		if( player.CompareTag( "enemy_jet" ) ) {
+			Debug.Log("ally hit the enemy jet");
+			player.gameObject.SendMessage("explode");
+			Destroy(gameObject);
+		}
+		if( player.CompareTag( "enemy_ship" ) ){
+			Debug.Log("ally hit the enemy ship");
+			player.gameObject.SendMessage("explode");
+			Destroy(gameObject);}
+		
+	}
+	/// <summary>
+	/// This is called by message from the shooter. It must run before the first Update, or
+	/// parent_obj is null and the bullet is destroyed at once.
+	/// </summary>
+	void  get_parent ( Transform trans  ,   Transform target_trans  ){
+		parent_obj = trans.gameObject;
+		target = target_trans;
+		
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class ally_rocket : MonoBehaviour {
+	public Transform target;
+	void  Awake (){
+
+	}
+	void  Update (){
+		// Moves up to 3 units a frame with no rotation or physics. There is no null check, so
+		// target must be set before Update runs.
+		transform.position=Vector3.MoveTowards (transform.position,target.transform.position, 3);
+	}
+	
+	/// <summary>
+	/// Receives the target by message from the launcher.
+	/// </summary>
+	void  get_parent ( Transform target_trans  ){
+		target=target_trans;
+		
+	}
+	
+	void  OnTriggerEnter ( Collider player  ){
+		if( player.CompareTag( "enemy_jet" ) ) {
+			Debug.Log("ally hit the enemy");
+			player.gameObject.SendMessage("explode");
+			Destroy(gameObject);
+		}
+		if( player.CompareTag( "enemy_ship" ) ){
+			Debug.Log("ally hit the enemy");
+			player.gameObject.SendMessage("explode");
+			Destroy(gameObject);}
+		
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+[System.Serializable]
+public class for_ally_start : MonoBehaviour 
+{
+	private int i;
+	private float speed;
+	public for_ally_start()
+	{
+		i=1;
+		speed=2.1f;
+	}
+	public virtual void LateUpdate (){
+		bool bool_one= true;
+		// Before take-off the ally creeps forward. At take-off, control passes to Ally_controls
+		// and this script disables itself.
+		if(!PlayerControls.take_off)
+			rigidbody.AddRelativeForce(0,0,speed);
+		else if(PlayerControls.take_off==bool_one)
+		{
+			Ally_controls call_script=(Ally_controls)gameObject.GetComponent("Ally_controls");
+			call_script.enabled=true;
+			for_ally_start destroyer=(for_ally_start)gameObject.GetComponent("for_ally_start");
+			destroyer.enabled=false;
+		}
+	}
+}
