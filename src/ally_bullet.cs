@@ -46,10 +46,10 @@ public class ally_bullet : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// This is called by message from the shooter. It must run before the first Update, or
-	/// parent_obj is null and the bullet is destroyed at once.
+	/// The shooter (Ally_controls) calls this right after Instantiate, before the first Update;
+	/// without it parent_obj is null and the bullet is destroyed at once.
 	/// </summary>
-	void  get_parent ( Transform trans  ,   Transform target_trans  ){
+	public void  get_parent ( Transform trans  ,   Transform target_trans  ){
 		parent_obj = trans.gameObject;
 		target = target_trans;
 		

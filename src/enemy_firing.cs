@@ -59,7 +59,7 @@ public class enemy_firing : MonoBehaviour {
 		
 		if(player.CompareTag("ally_jet"))
 		{
-			player.gameObject.SendMessage("exlpode");
+			player.gameObject.SendMessage("explode");
 			Destroy(gameObject);
 		}
 	}

@@ -116,12 +116,15 @@ public class training1 : MonoBehaviour
 		}
 		else if(cube.rocket_count>0&&task4&&!task5&&player!=null)
 			StartCoroutine(level_cleared ());
-		if(player==null&&!destroy)
+		if(player==null)
 		{
 			GUI.Label(testingR,"You are unable to control your jet! Level Failed",skin1.customStyles[0]);
 			// destroy keeps the menu coroutine from being started again on later OnGUI calls.
-			destroy=true;
-			StartCoroutine(go_to_menu());
+			if(!destroy)
+			{
+				destroy=true;
+				StartCoroutine(go_to_menu());
+			}
 		}
 	}
 	public virtual IEnumerator level_cleared ()
