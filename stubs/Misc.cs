@@ -106,7 +106,7 @@ namespace UnityEngine
 		public static void LoadLevel (int index) { Engine.pending_load = index; }
 		public static void LoadLevel (string name) { Engine.pending_load = System.Array.IndexOf (Engine.scenes, name); }
 		public static void OpenURL (string url) { Engine.Print ("url: " + url); }
-		public static void Quit () { Engine.Print ("quit"); Engine.quit = true; }
+		public static void Quit () { if (!Engine.quit) Engine.Print ("quit"); Engine.quit = true; }
 	}
 
 	public static class Debug

@@ -64,6 +64,8 @@ public class LevelTests
 	public void J13_a_gun_tap_fires_two_beams_that_blow_up_an_enemy_jet ()
 	{
 		Airborne ();
+		Obj ("Ally").active = false;
+		Obj ("Jet").rigidbody.isKinematic = true;
 		var enemy = Obj ("EnemyJet2");
 		Put ("EnemyJet2", Obj ("Jet"), 60);
 		events.Clear ();
