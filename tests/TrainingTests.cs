@@ -49,7 +49,7 @@ public class TrainingTests
 	}
 
 	[Fact]
-	public void J28_a_lost_jet_fails_the_training_and_training_bullets_hit ()
+	public void J28_the_cube_blows_up_a_jet_that_touches_it_and_the_training_fails ()
 	{
 		Start (24);
 		Engine.Frames (60);
@@ -62,8 +62,7 @@ public class TrainingTests
 		Engine.Frames (40);
 		Assert.Equal (1, cube.bullet_count);
 		Assert.False (shot);
-		Obj ("Jet").SendMessage ("hit");
-		Obj ("Jet").SendMessage ("hit");
+		Put ("Cube", Obj ("Jet"), 0);
 		Engine.Frames (12);
 		Assert.True (Drawn ("You are unable to control your jet! Level Failed"));
 		Engine.Frames (101);
