@@ -40,7 +40,6 @@ namespace UnityEngine
 		public static bool GetKeyDown (KeyCode key) { return key == down; }
 		public static bool GetKeyUp (KeyCode key) { return key == up; }
 		internal static void Next () { tapped = tap_used = false; down = up = KeyCode.None; }
-		internal static void Clear () { Next (); }
 	}
 
 	public class GUIStyleState

@@ -24,7 +24,6 @@ namespace UnityEngine
 			foreach (var pair in map)
 				if (pair.Value is MonoBehaviour)
 					Engine.Remap (pair.Value, map);
-			copy.transform.parent = null;
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			Engine.Wake (copy);

@@ -53,7 +53,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Transform transform;
-		public float distance;
 	}
 
 	public static class Physics
@@ -119,7 +118,7 @@ namespace UnityEngine
 				float along = Vector3.Dot (o, d), off = o.sqrMagnitude - along * along, r2 = c.radius * c.radius;
 				if (along < 0 || off > r2) continue;
 				float t = along - Mathf.Sqrt (r2 - off);
-				if (t <= best) { best = t; hit.transform = c.transform; hit.distance = t; }
+				if (t <= best) { best = t; hit.transform = c.transform; }
 			}
 			return hit.transform != null;
 		}
