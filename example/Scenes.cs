@@ -160,7 +160,7 @@ public static class Scenes
 
 		var skin = Skin ();
 		var carrier = Obj ("Carrier", "ship", 0, 0, 0);
-		carrier.AddComponent<PlayerShip> ().explosion = explosion;
+		carrier.AddComponent<PlayerShip> ().explosion = rubble;
 		Sphere (carrier, 20, false);
 		Sphere (Obj ("TakeOff", "Untagged", 0, 16, 12), 9, true).gameObject.AddComponent<Take_off_pos> ();
 
@@ -226,7 +226,7 @@ public static class Scenes
 			var e = Obj (name, "enemy_ship", x, 0, z);
 			Sphere (e, radius, false);
 			var sc = e.AddComponent<EnemyShipController> ();
-			sc.max_hit = 3; sc.explosion = explosion; sc.player_ship = carrier.transform;
+			sc.max_hit = 3; sc.explosion = rubble; sc.player_ship = carrier.transform;
 			sc.prefab_enemy_rocket = enemy_rocket; sc.pos = Obj ("Launcher", "Untagged", x, 10, z, e).transform;
 			sc.enemy_ship_speed = 0.5f; sc.rocket_fire_distance = 800; sc.turn_str = 0.5f;
 			sc.ally_response = 2; sc.golden_bullet = golden; sc.dummy = sc.pos;

@@ -419,7 +419,8 @@ public class LevelTests
 		Assert.True (boom);
 		Engine.Frames (1);
 		Assert.False (boom);
-		var rubble = (GameObject)Object.Instantiate (Scenes.prefabs ["Rubble"], Vector3.zero, Quaternion.identity);
+		Obj ("EnemyShip").SendMessage ("explode");
+		var rubble = Obj ("Rubble(Clone)");
 		var smoke = rubble.GetComponent<ParticleEmitter> ();
 		Engine.Frames (51);
 		Assert.False (smoke.emit);
