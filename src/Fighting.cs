@@ -70,7 +70,7 @@ public class Fighting : MonoBehaviour {
 		}
 		if(rocket_placed < max_rocket_limit )
 		{
-		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posR.rotation);
+		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posL.rotation);
 		left_rocket.transform.parent = rocket_posL;
 		rocket_placed++ ;
 		}
@@ -141,7 +141,8 @@ public class Fighting : MonoBehaviour {
 	
 	public void fire_rocket()
 		{ 
-		if( cur_rocket <= rocket_placed)
+		GameObject rail_rocket = (cur_rocket%2 != 0) ? right_rocket : left_rocket; //the rocket due next; its replacement is counted before it reaches the rail
+		if( cur_rocket <= rocket_placed && rail_rocket != null && rail_rocket.transform.parent != null)
 		{
 			if( cur_rocket%2 != 0) //rockets are placed one after the other , to get the placement of rockets from right to left
 			{
@@ -196,7 +197,7 @@ public class Fighting : MonoBehaviour {
 	public IEnumerator new_left_rocket()
 	{
 		yield return new WaitForSeconds(2);
-		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posR.rotation);
+		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posL.rotation);
 		left_rocket.transform.parent = rocket_posL;
 	}
 
@@ -229,7 +230,7 @@ public class Fighting : MonoBehaviour {
 		}
 		if(rocket_placed < max_rocket_limit )
 		{
-		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posR.rotation);
+		left_rocket = (GameObject)Instantiate(rocket_prefab,rocket_posL.position,rocket_posL.rotation);
 		left_rocket.transform.parent = rocket_posL;
 		rocket_placed++ ;
 		}

@@ -13,10 +13,10 @@ public class Player_follow : MonoBehaviour
 	public virtual void Awake (){
 	target=GameObject.FindGameObjectWithTag("Player").transform;	//assigning target as player.
 	}
-	public virtual void LateUpdate (){
+	public virtual void FixedUpdate (){
 		if(target!=null)
 		{
-		// The force is applied once per rendered frame, so the total push depends on frame rate.
+		// The force is applied once per physics step, so the push does not depend on frame rate.
 		rigidbody.AddRelativeForce(0,0,speed_follow);	//used for moving object at the provided speed from speed_follow
 		Quaternion target_location=Quaternion.LookRotation(target.position - transform.position);//quaternion is used to rotate the object for targeting the ship by using this formula
 		// The step is clamped to 1 so a long frame lands on the target rotation instead of

@@ -83,8 +83,7 @@ public class Radar : MonoBehaviour {
 			}
 				
 			// Range test in world units. For example, with mapWidth 212 and mapScale 0.3, blips
-			// farther than 212*0.5/0.3 = about 353 units are not drawn. For a null object the
-			// distance stays 0, so a blip is drawn at the radar centre.
+			// farther than 212*0.5/0.3 = about 353 units are not drawn.
 			if (distanceToCenter <= mapWidth * 0.5f / this.mapScale) //checks if blip is within radar range
 			GUI.DrawTexture(new Rect(mapCenter.x + x , mapCenter.y + z-10, 8, 8), aTexture); //Drawing the blip
 
@@ -150,6 +149,7 @@ public class Radar : MonoBehaviour {
 
 				
 				
+				if (obj != null)
 				drawBlip(obj, blipTextureEnemy);}	
 			
 		}//if ending

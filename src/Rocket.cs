@@ -23,11 +23,11 @@ public class Rocket : MonoBehaviour
 		// Falls back to an enemy ship when no enemy jet lies within 2000 units.
 		if (enemy_jet == null)
 			enemy_jet = GameObject.FindGameObjectWithTag ("enemy_ship");
-		Vector3 enemy_jet_position = default(Vector3);
+		Vector3 enemy_jet_position = transform.position + transform.forward * 1000;
 		if (enemy_jet != null)
 			enemy_jet_position = enemy_jet.transform.position;
-		// Vector3 is a struct, so this test is always true. With no target, the rocket steers
-		// toward the world origin.
+		// Vector3 is a struct, so this test is always true. With no target, the rocket aims at a
+		// point ahead of itself and flies straight on.
 		if (enemy_jet_position != null) {
 			// The distance is refreshed only every 26 frames. Between refreshes, steering uses the
 			// stale value.

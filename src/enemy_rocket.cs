@@ -19,6 +19,12 @@ public class enemy_rocket : MonoBehaviour {
 	// Update is called once per frame
 	void LateUpdate () {
 		
+		// The ship is gone (sunk, or none in the scene), so the rocket goes too.
+		if(enemy_jet == null)
+		{
+			Destroy(gameObject);
+			return;
+		}
 		Vector3 move = enemy_jet.transform.position;
 		// distance starts at 0 but the timer starts at 20, so the first frame measures before any
 		// steering.

@@ -43,7 +43,7 @@ public class gui : MonoBehaviour {
 	/// </summary>
 	[System.NonSerialized]
 	public static float next_sea_value=0;
-	int i = 0;
+	float i = 0;
 	public GUIStyle button_back;
 	[System.NonSerialized]
 	public static float next_land_value=0;
@@ -200,7 +200,7 @@ public class gui : MonoBehaviour {
 		// list slides instead of jumping. For example, next_sea_value 3 gives a target of 1200, so
 		// the card drawn at 1350-i settles at 150, the first slot.
 		if(i!=next_sea_value*400){
-			i=(int)Mathf.Lerp(i,next_sea_value*400,0.2f);
+			i=Mathf.Lerp(i,next_sea_value*400,0.2f);
 		}
 		if(j!=next_land_value*400)
 			j=Mathf.Lerp(j,next_land_value*400,0.2f);
@@ -266,7 +266,6 @@ public class gui : MonoBehaviour {
 				isAudioMute=true;
 			}
 			else{
-				Camera.main.SendMessage ("Click");
 				AudioStyle.normal=AudioStyle.focused;
 				isAudioMute=false;
 				PlayerPrefs.SetString("Audio","no");
@@ -963,6 +962,7 @@ public class gui : MonoBehaviour {
 	/// </summary>
 	public void showAdAndExit()
 	{ 
+		flag_exit=false; //the next GUI pass of this frame sees the same Escape
 		GameObject Ad =new GameObject();
 		Ad.AddComponent("AdmobInterstitial");
 		StartCoroutine(exit1());

@@ -97,8 +97,8 @@ public class level1GUI : MonoBehaviour
         if (pauseBtnCond)
             if (GUI.Button(new Rect(5,5,100,100),"",pauseBtn)||(Input.GetKeyDown(KeyCode.Escape)))
 			{
-				// A time scale of 0 freezes physics and Update timers. Every exit path below sets
-				// it back to 1.
+				// A time scale of 0 freezes physics and the pressure count in Update. Every exit
+				// path below sets it back to 1.
 				Time.timeScale=0;
 				AudioListener.pause = true;
                 inactive_all();
@@ -166,8 +166,8 @@ public class level1GUI : MonoBehaviour
 		{
 			GUI.Label(new Rect(25,250 ,100,100), "Too much Air Pressure, get Down immediately!", skin1.customStyles[2]);
 			start_alarm();
-			// At 7000 m or higher, the counter increases once per frame in Update. After 200
-			// frames, the jet explodes.
+			// At 7000 m or higher, the counter increases once per unpaused frame in Update. After
+			// 200 frames, the jet explodes.
 			if (high_pressure_count >= 200 && jet_obj!=null)
 				jet_obj.SendMessage("explode");        
 		}
@@ -190,7 +190,8 @@ public class level1GUI : MonoBehaviour
 		if (height >= 7000)
 		{
 			high_pressure = true;
-			high_pressure_count += 1;
+			if (Time.timeScale > 0)
+				high_pressure_count += 1;
 		}
 		else
 		{

@@ -79,7 +79,7 @@ public class training1 : MonoBehaviour
 			// The target cube appears only after the climb above 700 and the descent below 400.
 			dummy_enemy1.active=true;
 		}
-		 if(!task4&&task3&&player!=null &&(cube.bullet_count<5)&&j<3000)
+		 if(!task4&&task3&&player!=null &&(cube.bullet_count<=5)&&j<3000)
 		{
 			if(!cube.seen)
 				GUI.Label(testingR,"Good! Use Radar to find target point",skin1.customStyles[0]);
@@ -129,6 +129,7 @@ public class training1 : MonoBehaviour
 	}
 	public virtual IEnumerator level_cleared ()
 	{
+		task5=true;
 		Radar radar_obj = (Radar)(Camera.main.GetComponent("Radar"));
 		if(radar_obj!=null)
 			radar_obj.enabled=false;

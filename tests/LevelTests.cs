@@ -91,6 +91,9 @@ public class LevelTests
 		Engine.Tap (1150, 650);
 		Assert.Null (f.left_rocket.transform.parent);
 		Assert.True (Drawn ("  6"));
+		Engine.Tap (1150, 650);
+		Assert.True (Drawn ("  6"));
+		Assert.Equal (2, events.Count (e => e == "sound: rocket"));
 		Engine.Frames (1);
 		Assert.Equal ("EnemyJet1", ((Rocket)right.GetComponent ("Rocket")).enemy_jet.name);
 		Engine.Frames (101);
@@ -135,7 +138,11 @@ public class LevelTests
 		jet.transform.position = new Vector3 (0, 700, 0);
 		Engine.Frames (2);
 		Assert.True (Drawn ("Altitude 7000 m") && Drawn ("Too much Air Pressure, get Down immediately!"));
-		Engine.Frames (198);
+		Engine.Tap (50, 50);
+		Engine.Frames (250);
+		Assert.True (jet);
+		Engine.Tap (640, 290);
+		Engine.Frames (196);
 		Assert.True (jet);
 		Engine.Frames (20);
 		Assert.False (jet);
@@ -245,13 +252,14 @@ public class LevelTests
 	public void J20_enemy_ship_rocket_sinks_the_own_ship ()
 	{
 		Airborne ();
-		var ship = Obj ("EnemyShip");
-		ship.transform.position = new Vector3 (0, 0, 700);
+		Obj ("EnemyShip").transform.position = new Vector3 (0, 0, 700);
+		Obj ("EnemyShip2").transform.position = new Vector3 (0, 0, -790);
 		Engine.Frames (60);
-		Assert.Equal (1, Count ("EnemyRocket(Clone)"));
+		Assert.Equal (2, Count ("EnemyRocket(Clone)"));
 		Engine.Frames (300);
-		Assert.Contains ("log: Our Ship has been destroyed", events);
+		Assert.Single (events, "log: Our Ship has been destroyed");
 		Assert.Null (Obj ("Carrier"));
+		Assert.Equal (0, Count ("EnemyRocket(Clone)"));
 	}
 
 	[Fact]
