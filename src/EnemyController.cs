@@ -23,7 +23,6 @@ public class EnemyController : MonoBehaviour {
 	}
 	
 	void  Update (){
-		bool z=true;
 				if(generate)
 				{
 					// Each frame has a 1 in 10 chance to attempt a turn, because Range(10,20)
@@ -38,7 +37,7 @@ public class EnemyController : MonoBehaviour {
 					
 					
 					}
-					if(left_turn==z)
+					if(left_turn)
 					{
 						// During a left turn accelator falls by 0.0005 a frame to -0.1, is set to
 						// -0.09, then climbs back to 0 before turning is allowed again.
@@ -50,9 +49,9 @@ public class EnemyController : MonoBehaviour {
 							turn_limit=true;
 						}
 						
-						if(turn_limit==z && !(accelator>=0))
+						if(turn_limit && !(accelator>=0))
 							accelator+=0.0005f;
-						else if(turn_limit==z && !(accelator<0))
+						else if(turn_limit && !(accelator<0))
 						{
 							accelator=0;
 							left_turn=false;
@@ -62,7 +61,7 @@ public class EnemyController : MonoBehaviour {
 					}
 					
 					
-					if(right_turn==z)
+					if(right_turn)
 					{
 						// The right turn mirrors the left, ramping to +0.1 and back to 0.
 						if(!turn_limit && !(accelator >= 0.1f))
@@ -73,9 +72,9 @@ public class EnemyController : MonoBehaviour {
 							turn_limit=true;
 						}
 						
-						if(turn_limit==z && !(accelator<=0))
+						if(turn_limit && !(accelator<=0))
 							accelator-=0.0005f;
-						else if(turn_limit==z && !(accelator>0))
+						else if(turn_limit && !(accelator>0))
 						{
 							accelator=0;
 							right_turn=false;

@@ -12,12 +12,11 @@ public class Sky_dome : MonoBehaviour
 	}
 	public virtual void LateUpdate ()
 	{
-		bool new_position_ = true;
 		// Moves at most 5 units per frame toward target. new_position clears on arrival, so the
 		// dome stays put until the player exits again.
-		if(new_position==new_position_&&transform.position!=target)
+		if(new_position&&transform.position!=target)
 			transform.position=Vector3.MoveTowards(transform.position, target, 5);
-		else if(new_position==new_position_&&transform.position==target)
+		else if(new_position&&transform.position==target)
 			new_position=false;
 
 	}

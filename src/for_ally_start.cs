@@ -10,12 +10,11 @@ public class for_ally_start : MonoBehaviour
 		speed=2.1f;
 	}
 	public virtual void LateUpdate (){
-		bool bool_one= true;
 		// Before take-off the ally creeps forward. At take-off, control passes to Ally_controls
 		// and this script disables itself.
 		if(!PlayerControls.take_off)
 			rigidbody.AddRelativeForce(0,0,speed);
-		else if(PlayerControls.take_off==bool_one)
+		else if(PlayerControls.take_off)
 		{
 			Ally_controls call_script=(Ally_controls)gameObject.GetComponent("Ally_controls");
 			call_script.enabled=true;

@@ -37,10 +37,9 @@ public class level : MonoBehaviour
 
 	public virtual void LateUpdate ()
 	{
-		bool bool_one = true;
 		// Once all allies are gone, control switches to the boss scripts. Disabling this script
 		// stops further volleys and makes the swap happen once.
-		if(flag==bool_one)
+		if(flag)
 		{
 			EnemyFighting enable_controller=(EnemyFighting)gameObject.GetComponent("EnemyFighting");
 			enable_controller.enabled=true;

@@ -69,7 +69,6 @@ public class level1GUI : MonoBehaviour
     }
 	public virtual void  OnGUI (){		
 		
-		bool flag=true;
 		// The GUI is laid out for 1280x800 and scaled to the real screen. Positions below are in
 		// that native space.
 		float ratio_width = Screen.width/native_width;

@@ -94,7 +94,6 @@ public AudioClip main_menu_music;
 public AudioClip take_off_sound;
 
 void  OnGUI (){
-			bool m=true;
 			// The GUI is laid out for 1280x800 and scaled. A 1920x1200 screen gives a scale of 1.5
 			// on both axes.
 			float rx=Screen.width/native_width;
@@ -136,7 +135,7 @@ void  OnGUI (){
 			}
 
 			// flag makes the enemy activation run once, as soon as take_off becomes true.
-			if(!flag&&PlayerControls.take_off==m) // The enemies when game starts
+			if(!flag&&PlayerControls.take_off) // The enemies when game starts
 			{
 				flag=true;
 				StartCoroutine(make_visible());
