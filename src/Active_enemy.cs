@@ -43,7 +43,7 @@ public class Active_enemy : MonoBehaviour
 					distance_timer++;
 			// flag steps from 0 to 1 to 2, so the activation and the coroutine each happen only
 			// once.
-			if(!(distance>=distance_active)&&flag==0)
+			if(distance<distance_active&&flag==0)
 			{
 				mine_active=true;
 				flag++;

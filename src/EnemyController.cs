@@ -41,17 +41,17 @@ public class EnemyController : MonoBehaviour {
 					{
 						// During a left turn accelator falls by 0.0005 a frame to -0.1, is set to
 						// -0.09, then climbs back to 0 before turning is allowed again.
-						if(!turn_limit && !(accelator <= -0.1f))
+						if(!turn_limit && accelator > -0.1f)
 							accelator-=0.0005f;
-						else if(!turn_limit && !(accelator > -0.1f))
+						else if(!turn_limit && accelator <= -0.1f)
 						{	
 							accelator=-0.09f;
 							turn_limit=true;
 						}
 						
-						if(turn_limit && !(accelator>=0))
+						if(turn_limit && accelator<0)
 							accelator+=0.0005f;
-						else if(turn_limit && !(accelator<0))
+						else if(turn_limit && accelator>=0)
 						{
 							accelator=0;
 							left_turn=false;
@@ -64,17 +64,17 @@ public class EnemyController : MonoBehaviour {
 					if(right_turn)
 					{
 						// The right turn mirrors the left, ramping to +0.1 and back to 0.
-						if(!turn_limit && !(accelator >= 0.1f))
+						if(!turn_limit && accelator < 0.1f)
 							accelator+=0.0005f;
-						else if(!turn_limit && !(accelator < 0.1f))
+						else if(!turn_limit && accelator >= 0.1f)
 						{
 							accelator=0.09f;
 							turn_limit=true;
 						}
 						
-						if(turn_limit && !(accelator<=0))
+						if(turn_limit && accelator>0)
 							accelator-=0.0005f;
-						else if(turn_limit && !(accelator>0))
+						else if(turn_limit && accelator<=0)
 						{
 							accelator=0;
 							right_turn=false;

@@ -91,9 +91,9 @@ public class training1 : MonoBehaviour
 				distance=Mathf.Sqrt(distance_vect.sqrMagnitude);
 			}
 				
-			if(cube.seen&& !(distance<=600) &&(j<2000))
+			if(cube.seen&& distance>600 &&(j<2000))
 				GUI.Label(testingR,"Move Towards this White Cube!",skin1.customStyles[0]);
-			if(cube.seen &&!(distance>=600))
+			if(cube.seen &&distance<600)
 				GUI.Label(testingR,"touch screen to fire the bullet at the target",skin1.customStyles[0]);
 		}
 		else if(!task4&&task3&&player!=null &&(cube.bullet_count>5))
