@@ -77,7 +77,6 @@ public class Active_enemy : MonoBehaviour
 		display_message=true;
 		yield return new WaitForSeconds(2);
 		display_message=false;
-		Active_enemy destroyer=(Active_enemy)gameObject.GetComponent("Active_enemy");
-		destroyer.enabled=false;    //disabling this script.      
+		enabled=false;    //disabling this script.      
 	}
 }

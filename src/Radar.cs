@@ -41,9 +41,6 @@ public class Radar : MonoBehaviour {
 	public virtual void  OnGUI (){
 		if (centerObject != null)
         {
-            float legacyPlayerValueX = centerObject.transform.position.x*mapScale ;
-			float legacyPlayerValueZ = centerObject.transform.position.z*mapScale ;
-
 			GUI.DrawTexture(new Rect(mapCenter.x-mapWidth/2, mapCenter.y-mapHeight/2, mapWidth, mapHeight), radarBG);    //Used to draw the background
             DrawBlipsForEnemies();   //Used to draw enemy blips
         }
@@ -53,12 +50,12 @@ public class Radar : MonoBehaviour {
 	public virtual void  drawBlip (GameObject go, Texture aTexture){
 			Vector3 centerObjectPosition;
 			Vector3 goPosition;
-			float distanceToCenter = default(float);  //Used to calculate distance between blip and player position
+			float distanceToCenter = 0;  //Used to calculate distance between blip and player position
 			float deltaX;  //Used to calculate the x separation between player position and blip position
 			float deltaZ;   //Used to calculate the y separation between player position and blip position
 			float angleV;
-			float x=default(float);  //X coordinate of Blip  
-			float z=default(float);   //Y-coordinate of Blip
+			float x=0;  //X coordinate of Blip  
+			float z=0;   //Y-coordinate of Blip
 			
 			
 			if (go != null)

@@ -32,7 +32,6 @@ public class Rocket : MonoBehaviour
 			// The distance is refreshed only every 26 frames. Between refreshes, steering uses the
 			// stale value.
 			if (distance_timer >= 25) {
-				Vector3 distance_vector = transform.position - enemy_jet_position;
 				distance = (enemy_jet_position - transform.position).magnitude;
 				distance_timer = 0;
 			}
@@ -75,8 +74,7 @@ public class Rocket : MonoBehaviour
 	}
 	public virtual void calculate_enemy_distance ()
 	{
-		GameObject[] gos = null;
-		gos = GameObject.FindGameObjectsWithTag ("enemy_jet");
+		GameObject[] gos = GameObject.FindGameObjectsWithTag ("enemy_jet");
 		GameObject go = null;
 		float distance = Mathf.Infinity;
 		Vector3 position = transform.position;
@@ -95,8 +93,7 @@ public class Rocket : MonoBehaviour
 			enemy_jet = go;
 		else
 			enemy_jet = null;
-		TrailRenderer lts;
-		lts = (TrailRenderer)gameObject.GetComponent ("TrailRenderer");
+		TrailRenderer lts = (TrailRenderer)gameObject.GetComponent ("TrailRenderer");
 		// Assumes the rocket carries a TrailRenderer; the trail is switched on once a target
 		// search has run.
 		lts.enabled = true;

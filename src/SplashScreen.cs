@@ -98,9 +98,7 @@ public class SplashScreen : MonoBehaviour {
 	
 	
 	public virtual void  show_ads (){
-		GameObject Display_Ads  ;
-		
-		Display_Ads = new GameObject ();
+		GameObject Display_Ads = new GameObject ();
 
 		Display_Ads.AddComponent ("AdmobInterstitial");
 

@@ -18,8 +18,7 @@ public class for_ally_start : MonoBehaviour
 		{
 			Ally_controls call_script=(Ally_controls)gameObject.GetComponent("Ally_controls");
 			call_script.enabled=true;
-			for_ally_start destroyer=(for_ally_start)gameObject.GetComponent("for_ally_start");
-			destroyer.enabled=false;
+			enabled=false;
 		}
 	}
 }

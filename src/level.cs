@@ -47,8 +47,7 @@ public class level : MonoBehaviour
 			enable_controller2.enabled=true;
 			EnemyController disable_script=(EnemyController)gameObject.GetComponent("EnemyController");
 			disable_script.enabled=false;
-			level disable_script_so_that_when_ship_hit_jetbullet_again_this_script_will_not_be_available_to_be_called_again=(level)gameObject.GetComponent("level");
-			disable_script_so_that_when_ship_hit_jetbullet_again_this_script_will_not_be_available_to_be_called_again.enabled=false;
+			enabled=false;
 
 		}
 	}

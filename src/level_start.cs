@@ -107,7 +107,7 @@ void  OnGUI (){
 			if(GUI.Button(start_buttonR,"",start_button))  // press start button
 			{
 				level1GUI.start_level=true;
-				PlayerControls check=(PlayerControls)jet_obj.GetComponent("PlayerControls") as PlayerControls;
+				PlayerControls check=(PlayerControls)jet_obj.GetComponent("PlayerControls");
 				check.enabled=true;
 				jet_obj.rigidbody.isKinematic=false;
 				
@@ -122,11 +122,11 @@ void  OnGUI (){
 				if((game_control.level>14&&game_control.level<=23)||game_control.level>24)
 				{
                    PlayerControls.take_off=true;
-					before_take_off before_obj=(before_take_off)jet_obj.GetComponent("before_take_off") as before_take_off;
+					before_take_off before_obj=(before_take_off)jet_obj.GetComponent("before_take_off");
 					before_obj.enabled=false;
 				}
 				
-				level1GUI Level1_obj=(level1GUI)Camera.main.GetComponent("level1GUI") as level1GUI;
+				level1GUI Level1_obj=(level1GUI)Camera.main.GetComponent("level1GUI");
 				Level1_obj.enabled=true;
 				// In airborne levels take_off is already true here, so the take-off sound is
 				// skipped.
@@ -175,7 +175,7 @@ void  OnGUI (){
 		// Radar and enemies appear 2 seconds after take-off. Every entry in enemies must be
 		// assigned.
 		yield return new WaitForSeconds(2);
-		Radar radar_obj=(Radar)Camera.main.GetComponent("Radar") as Radar;
+		Radar radar_obj=(Radar)Camera.main.GetComponent("Radar");
 		radar_obj.enabled=true;		// RADAR
 		for(int i=0;i<enemies.Length;i++)  // Generate Enemies
 		{

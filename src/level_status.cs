@@ -122,8 +122,7 @@ public class level_status : MonoBehaviour
 			game_control.level_land=false;
 			called = true;
 			
-			int level_lock;
-			level_lock = game_control.level;
+			int level_lock = game_control.level;
 			
 			// Levels above 24 are shifted down by one in the unlock count. Level 24 itself never
 			// unlocks the next level.
