@@ -47,7 +47,7 @@ public class EnemyFighting : MonoBehaviour
 		{
 			// The timer starts at 50, so the first frame measures at once; after that distance is
 			// refreshed only every 51 frames and holds its old value in between.
-			if(distance_timer>=50)
+			if(distance_timer>=max_distance_timer)
 			{
                 distance = (target_transform.position - transform.position).sqrMagnitude; //calculate distance between target ans the enemy 
 				distance = Mathf.Sqrt(distance);

@@ -67,13 +67,11 @@ public class Radar : MonoBehaviour {
 				deltaX=centerObjectPosition.x-goPosition.x;
 				deltaZ=centerObjectPosition.z-goPosition.z;
 				
-				// Atan2 gives the bearing from the blip to the player in degrees (57.29578
-				// converts radians to degrees). Subtracting 270 and the player's yaw turns the
-				// radar so the player's heading points up on screen.
-				angleV = (Mathf.Atan2(deltaX, deltaZ)*57.29578f) - 270 - centerObject.eulerAngles.y; //Calculating angle needed for calculating (X,Z) coordinate of Blip
-				// 0.01745329 converts degrees back to radians for Cos and Sin.
-				x =  (distanceToCenter*Mathf.Cos(angleV*0.01745329f));    //X-coordinate of Blip
-				z= (distanceToCenter*Mathf.Sin(angleV*0.01745329f));      //Z-coordinate of Blip
+				// Atan2 gives the bearing from the blip to the player in degrees. Subtracting 270
+				// and the player's yaw turns the radar so the player's heading points up on screen.
+				angleV = (Mathf.Atan2(deltaX, deltaZ)*Mathf.Rad2Deg) - 270 - centerObject.eulerAngles.y; //Calculating angle needed for calculating (X,Z) coordinate of Blip
+				x =  (distanceToCenter*Mathf.Cos(angleV*Mathf.Deg2Rad));    //X-coordinate of Blip
+				z= (distanceToCenter*Mathf.Sin(angleV*Mathf.Deg2Rad));      //Z-coordinate of Blip
 				//Multiplying by the scale factor
 				x = x * this.mapScale;
 	 			z = z * this.mapScale;

@@ -122,8 +122,7 @@ public class gui : MonoBehaviour {
 
 		Screen.orientation = ScreenOrientation.LandscapeLeft; 
 		flag_exit=true;
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// The carousel starts on the last campaign opened, since a campaign's index is saved to
 		// mission_prefs when its list is opened.
 		mission_shower = PlayerPrefs.GetInt ("mission_prefs");

@@ -5,6 +5,8 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Infinity = float.PositiveInfinity;
+		public const float Deg2Rad = 0.0174532924f;
+		public const float Rad2Deg = 57.29578f;
 		public static float Min (float a, float b) { return a < b ? a : b; }
 		public static float Sqrt (float f) { return (float)System.Math.Sqrt (f); }
 		public static float Atan2 (float y, float x) { return (float)System.Math.Atan2 (y, x); }
