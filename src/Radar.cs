@@ -88,25 +88,25 @@ public class Radar : MonoBehaviour {
 
 	
 	public  virtual void  DrawBlipsForEnemies (){
-		Array go1;
-		Array go2; 
-		Array go3;
-		GameObject[] go;
-		go1 = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( enemyTag));
+		Array enemy_jets;
+		Array enemy_ships; 
+		Array own_ships;
+		GameObject[] radar_objects;
+		enemy_jets = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( enemyTag));
 		
 		//Getting all game objects tagged as "enemy_ship"
-		go2 = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( "enemy_ship"));
+		enemy_ships = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( "enemy_ship"));
 		//Getting all game objects tagged as "ship"
-		go3 = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( "ship"));
+		own_ships = new Array((IEnumerable)GameObject.FindGameObjectsWithTag( "ship"));
 		//Getting game object tagged as "ally_jet"
 		
-		GameObject go4 = GameObject.FindGameObjectWithTag( "ally_jet");
+		GameObject ally_jet = GameObject.FindGameObjectWithTag( "ally_jet");
 		
-		// Combines enemy jets, enemy ships, ships and the single ally jet into one array. go4 can
-		// be null when no ally jet exists, so null entries are skipped below.
-		go = (GameObject[])go1.Concat( go2 ).Concat( go3.Concat( new Array(new object[] { go4 }) ) ).ToBuiltin( typeof(GameObject));
+		// Combines enemy jets, enemy ships, own ships and the single ally jet into one array.
+		// ally_jet can be null when no ally jet exists, so null entries are skipped below.
+		radar_objects = (GameObject[])enemy_jets.Concat( enemy_ships ).Concat( own_ships.Concat( new Array(new object[] { ally_jet }) ) ).ToBuiltin( typeof(GameObject));
 		
-		if (go != null)  //If there are enemies:
+		if (radar_objects != null)  //If there are enemies:
 		{
 			// The closest-object search here starts from the radar's own transform, not from
 			// centerObject. Its result, ga, is not used in drawing.
@@ -115,7 +115,7 @@ public class Radar : MonoBehaviour {
 			Vector3 diff;  //Calculate the separation vector between player and enemies
 			float curDist;  //Used to calculate the distance between two game objects (player and enemy object)
 			Vector3 obj_pos = transform.position;  //Position of radar
-			foreach( GameObject obj in go )  {
+			foreach( GameObject obj in radar_objects )  {
 				if (obj == null)
 					continue;
 				diff = obj.transform.position - obj_pos;  //Calculating the difference between the radar and enemy; (x,y,z)
@@ -131,7 +131,7 @@ public class Radar : MonoBehaviour {
 				}
 			}//foreach ending
 
-			foreach( GameObject obj in go )  {  //for every enemy, we draw a blip
+			foreach( GameObject obj in radar_objects )  {  //for every enemy, we draw a blip
 					Texture blipTextureEnemy = null;
 					
 				    // An object with none of these tags gets a null texture.

@@ -20,9 +20,9 @@ public class Sky_dome : MonoBehaviour
 			new_position=false;
 
 	}
-	public virtual void OnTriggerExit (Collider plyer)
+	public virtual void OnTriggerExit (Collider player)
 	{
-		if(plyer.CompareTag("Player")) 
+		if(player.CompareTag("Player")) 
 		{
 			Debug.Log("world Ends! Hurry Up Man! Expand It Now. ");
 			// The water jumps under the jet at once, at height 0, while the dome catches up

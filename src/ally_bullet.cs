@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ally_bullet : MonoBehaviour {
-	int enemy_bullet_speed=100;
+	int bullet_speed=100;
 	static public Transform obj_trans;
 	Transform target;
 	int accuracy=30;
@@ -18,7 +18,7 @@ public class ally_bullet : MonoBehaviour {
 	}
 	
 	void  Update (){
-			rigidbody.AddForce(transform.forward * enemy_bullet_speed,ForceMode.Acceleration);
+			rigidbody.AddForce(transform.forward * bullet_speed,ForceMode.Acceleration);
 			// If the object that fired the bullet is gone, the bullet is removed with it.
 			if(parent_obj == null)
 				Destroy(gameObject);
@@ -33,15 +33,15 @@ public class ally_bullet : MonoBehaviour {
 			i++;
 		}
 	}
-	void  OnTriggerEnter ( Collider player  ){
-		if( player.CompareTag( "enemy_jet" ) ) {
+	void  OnTriggerEnter ( Collider enemy  ){
+		if( enemy.CompareTag( "enemy_jet" ) ) {
 			Debug.Log("ally hit the enemy jet");
-			player.gameObject.SendMessage("explode");
+			enemy.gameObject.SendMessage("explode");
 			Destroy(gameObject);
 		}
-		if( player.CompareTag( "enemy_ship" ) ){
+		if( enemy.CompareTag( "enemy_ship" ) ){
 			Debug.Log("ally hit the enemy ship");
-			player.gameObject.SendMessage("explode");
+			enemy.gameObject.SendMessage("explode");
 			Destroy(gameObject);}
 		
 	}

@@ -19,15 +19,15 @@ public class ally_rocket : MonoBehaviour {
 		
 	}
 	
-	void  OnTriggerEnter ( Collider player  ){
-		if( player.CompareTag( "enemy_jet" ) ) {
+	void  OnTriggerEnter ( Collider enemy  ){
+		if( enemy.CompareTag( "enemy_jet" ) ) {
 			Debug.Log("ally hit the enemy");
-			player.gameObject.SendMessage("explode");
+			enemy.gameObject.SendMessage("explode");
 			Destroy(gameObject);
 		}
-		if( player.CompareTag( "enemy_ship" ) ){
+		if( enemy.CompareTag( "enemy_ship" ) ){
 			Debug.Log("ally hit the enemy");
-			player.gameObject.SendMessage("explode");
+			enemy.gameObject.SendMessage("explode");
 			Destroy(gameObject);}
 		
 	}

@@ -230,35 +230,35 @@ public class level1GUI : MonoBehaviour
             way_point_obj.active = false;
 
         // Assumes jet_obj is set; there is no null check here.
-        Fighting jet_com1 = (Fighting)jet_obj.GetComponent("Fighting");
-		if (jet_com1 != null)
-			jet_com1.enabled = false;
+        Fighting fight_obj = (Fighting)jet_obj.GetComponent("Fighting");
+		if (fight_obj != null)
+			fight_obj.enabled = false;
 		
-		Radar cam_com = (Radar)Camera.main.GetComponent("Radar");
-		if (cam_com != null)
-			cam_com.enabled = false;
+		Radar radar_obj = (Radar)Camera.main.GetComponent("Radar");
+		if (radar_obj != null)
+			radar_obj.enabled = false;
 		
 		if (PlayerControls.take_off && stat_obj != null)
 		{
-			level_status cam_com1 = (level_status)stat_obj.GetComponent("level_status");
-			cam_com1.enabled = false;
+			level_status status = (level_status)stat_obj.GetComponent("level_status");
+			status.enabled = false;
 		}
 		
 		// setting enemy gameobjects to false
-		Array go = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_jet"));
+		Array enemy_jets = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_jet"));
 
-        Array go1 = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_ship"));
+        Array enemy_ships = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_ship"));
 
 
 
         // The hidden enemies are stored in gos so active_all can re-enable exactly this set.
         // Inactive objects cannot be found by tag later.
-        gos = (GameObject[])go.Concat( go1 ).ToBuiltin( typeof(GameObject));
+        gos = (GameObject[])enemy_jets.Concat( enemy_ships ).ToBuiltin( typeof(GameObject));
 				
 		if (gos != null)
 		{
-			foreach (GameObject go2 in gos)			
-				go2.active = false;
+			foreach (GameObject enemy in gos)			
+				enemy.active = false;
 		}
 		
 	}
@@ -266,8 +266,8 @@ public class level1GUI : MonoBehaviour
 	public virtual void  active_all (){
 		if (gos != null)
 		{
-			foreach (GameObject go2 in gos)
-				go2.active = true;
+			foreach (GameObject enemy in gos)
+				enemy.active = true;
 		}
 		if (way_point_obj != null)
             way_point_obj.active = true;
@@ -276,21 +276,21 @@ public class level1GUI : MonoBehaviour
 		// which disabled the status only in that case.
 		if (PlayerControls.take_off)
 		{
-			Radar cam_com = (Radar)Camera.main.GetComponent("Radar");
-			if (cam_com != null)
-				cam_com.enabled = true;
+			Radar radar_obj = (Radar)Camera.main.GetComponent("Radar");
+			if (radar_obj != null)
+				radar_obj.enabled = true;
 			
 			if (stat_obj != null)
 			{
-				level_status cam_com1 = (level_status)stat_obj.GetComponent("level_status");
-				cam_com1.enabled = true;
+				level_status status = (level_status)stat_obj.GetComponent("level_status");
+				status.enabled = true;
 			}
 			
 			
 		}
-		Fighting jet_com1 = (Fighting)jet_obj.GetComponent("Fighting");
-		if (jet_com1 != null)
-			jet_com1.enabled = true;
+		Fighting fight_obj = (Fighting)jet_obj.GetComponent("Fighting");
+		if (fight_obj != null)
+			fight_obj.enabled = true;
 
 	}
 

@@ -107,8 +107,8 @@ void  OnGUI (){
 			if(GUI.Button(start_buttonR,"",start_button))  // press start button
 			{
 				level1GUI.start_level=true;
-				PlayerControls check=(PlayerControls)jet_obj.GetComponent("PlayerControls");
-				check.enabled=true;
+				PlayerControls controls=(PlayerControls)jet_obj.GetComponent("PlayerControls");
+				controls.enabled=true;
 				jet_obj.rigidbody.isKinematic=false;
 				
 				// Levels up to 14 and level 24 take off with boosters. The other levels start

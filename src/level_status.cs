@@ -64,14 +64,14 @@ public class level_status : MonoBehaviour
 		
 
 
-		Array go = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_jet"));//enemy jet count
-		jet_count= go.length;
-		Array go1 = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_ship"));// enemy ship count
-		ship_count = go1.length;
+		Array enemy_jets = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_jet"));//enemy jet count
+		jet_count= enemy_jets.length;
+		Array enemy_ships = new Array((IEnumerable)GameObject.FindGameObjectsWithTag("enemy_ship"));// enemy ship count
+		ship_count = enemy_ships.length;
 				
 		// level_mission is the count of enemy jets plus ships still alive. It is recalculated
 		// every frame.
-		System.Array all_go_array = go.Concat( go1 ).ToBuiltin( typeof(GameObject));
+		System.Array all_go_array = enemy_jets.Concat( enemy_ships ).ToBuiltin( typeof(GameObject));
 	    game_control.level_mission=all_go_array.Length;		
 		
 		
@@ -134,9 +134,9 @@ public class level_status : MonoBehaviour
 			if (level_lock >= PlayerPrefs.GetInt("level_locker") && game_control.level != 24 && PlayerPrefs.GetInt("level_locker") <= 29)
 				PlayerPrefs.SetInt("level_locker",level_lock+1);
 			
-			Crosshair jet_com6= (Crosshair)jet_obj.GetComponent("Crosshair");
-			if (jet_com6 != null)
-				jet_com6.enabled = false;
+			Crosshair crosshair= (Crosshair)jet_obj.GetComponent("Crosshair");
+			if (crosshair != null)
+				crosshair.enabled = false;
 		
 		
 		if (gui.sea_mission && gui.next_sea_value < 11)
@@ -158,20 +158,20 @@ public class level_status : MonoBehaviour
         way_point.active = false;
 		
 		GameObject cam_object = GameObject.FindGameObjectWithTag("MainCamera");
-		level1GUI cam_com5 = (level1GUI)cam_object.GetComponent("level1GUI");
+		level1GUI level1 = (level1GUI)cam_object.GetComponent("level1GUI");
 
-		if (cam_com5 != null)
-			cam_com5.enabled = false;
+		if (level1 != null)
+			level1.enabled = false;
 		
-		Radar cam_com6 = (Radar)cam_object.GetComponent("Radar");
-		if (cam_com6 != null)
-			cam_com6.enabled = false;
+		Radar radar_obj = (Radar)cam_object.GetComponent("Radar");
+		if (radar_obj != null)
+			radar_obj.enabled = false;
 		
 		if (jet_obj!=null)
 		{
-			Fighting jet_com7 = (Fighting)jet_obj.GetComponent("Fighting");
-			if (jet_com7 != null)
-				jet_com7.enabled = false;
+			Fighting fight_obj = (Fighting)jet_obj.GetComponent("Fighting");
+			if (fight_obj != null)
+				fight_obj.enabled = false;
 		}
 		
 		// Only failures set a damage message. For them, the message appears after 1 second and
