@@ -200,5 +200,4 @@ public class Radar : MonoBehaviour {
 			this.mapCenter = mapCenterCustom;
 		
 	}//setMapLocation() ending
-	public virtual void  Main (){}
 }

@@ -98,7 +98,4 @@ public class Rocket : MonoBehaviour
 		// search has run.
 		lts.enabled = true;
 	}
-	public virtual void Main ()
-	{
-	}
 }

@@ -23,7 +23,4 @@ public class before_take_off : MonoBehaviour
 		if (!PlayerControls.take_off)
 			rigidbody.AddRelativeForce (0, 0, 2);
 	}
-	public virtual void Main ()
-	{
-	}
 }

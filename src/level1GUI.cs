@@ -293,6 +293,4 @@ public class level1GUI : MonoBehaviour
 			fight_obj.enabled = true;
 
 	}
-
-	public virtual void Main(){}
 }

@@ -263,6 +263,4 @@ public class level_status : MonoBehaviour
 		}
 		
 	}
-
-	public virtual void Main(){}
 }
