@@ -76,7 +76,7 @@ public class PlayerControls : MonoBehaviour {
 			if(accel.y < -0.4f)
 			accel.y = accel.y*2.5f ; //near lower or upper end increase the speed of turn here
 		
-		if(take_off) //if we ready to take off ( mission - A )
+		if(take_off) //if we ready to take off
 		{
 			// Yaw accumulates every physics step, e.g. full tilt with turnSpeed 3 adds 3 degrees;
 			// bank eases 20% per step toward -accel.x*maxTurnLean (tilt 0.5 gives -25).

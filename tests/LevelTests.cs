@@ -6,7 +6,7 @@ using static Game;
 public class LevelTests
 {
 	[Fact]
-	public void J11_briefing_then_start_button_then_take_off_and_enemies ()
+	public void Briefing_then_start_button_then_take_off_and_enemies ()
 	{
 		Load (1);
 		Engine.Frames (150);
@@ -25,7 +25,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J11_levels_above_14_start_airborne ()
+	public void Levels_above_14_start_airborne ()
 	{
 		Start (15);
 		Assert.True (PlayerControls.take_off);
@@ -34,7 +34,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J12_deck_roll_take_off_thrust_tilt_and_guns ()
+	public void Deck_roll_take_off_thrust_tilt_and_guns ()
 	{
 		Start ();
 		var jet = Obj ("Jet");
@@ -61,7 +61,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J13_a_gun_tap_fires_two_beams_that_blow_up_an_enemy_jet ()
+	public void A_gun_tap_fires_two_beams_that_blow_up_an_enemy_jet ()
 	{
 		Airborne ();
 		Obj ("Ally").active = false;
@@ -78,7 +78,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J14_rockets_leave_the_rails_right_then_left_and_home_on_the_nearest_jet ()
+	public void Rockets_leave_the_rails_right_then_left_and_home_on_the_nearest_jet ()
 	{
 		Airborne ();
 		var f = Get<Fighting> ("Jet");
@@ -105,7 +105,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J15_crosshair_turns_red_on_an_enemy_jet_ahead ()
+	public void Crosshair_turns_red_on_an_enemy_jet_ahead ()
 	{
 		Airborne ();
 		Engine.Frames (1);
@@ -118,7 +118,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J16_hud_altitude_alarm_pressure_land_and_extend_fire ()
+	public void Hud_altitude_alarm_pressure_land_and_extend_fire ()
 	{
 		Start ();
 		Engine.Frames (60);
@@ -151,7 +151,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J16_training_hud_counts_the_enemy_ship ()
+	public void Training_hud_counts_the_enemy_ship ()
 	{
 		Start (24);
 		Engine.Frames (100);
@@ -161,7 +161,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J17_pause_hides_enemies_resume_restores_restart_and_menu ()
+	public void Pause_hides_enemies_resume_restores_restart_and_menu ()
 	{
 		Airborne ();
 		Engine.Tap (50, 50);
@@ -186,7 +186,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J18_radar_draws_a_blip_per_object_in_range_turned_with_the_heading ()
+	public void Radar_draws_a_blip_per_object_in_range_turned_with_the_heading ()
 	{
 		Airborne ();
 		var jet = Obj ("Jet");
@@ -203,7 +203,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J19_enemy_jets_fire_when_in_range_and_their_bullets_hit ()
+	public void Enemy_jets_fire_when_in_range_and_their_bullets_hit ()
 	{
 		Airborne ();
 		Obj ("Ally").active = false;
@@ -221,7 +221,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J19_ramming_explodes_both_and_chasers_close_in ()
+	public void Ramming_explodes_both_and_chasers_close_in ()
 	{
 		Airborne ();
 		var jet = Obj ("Jet");
@@ -236,7 +236,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J19_sentinel_wakes_its_pair_and_warns ()
+	public void Sentinel_wakes_its_pair_and_warns ()
 	{
 		Airborne ();
 		Assert.Null (Obj ("FarJet1"));
@@ -249,7 +249,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J20_enemy_ship_rocket_sinks_the_own_ship ()
+	public void Enemy_ship_rocket_sinks_the_own_ship ()
 	{
 		Airborne ();
 		Obj ("EnemyShip").transform.position = new Vector3 (0, 0, 700);
@@ -263,7 +263,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J20_enemy_ship_takes_max_hit_and_calls_a_golden_bullet ()
+	public void Enemy_ship_takes_max_hit_and_calls_a_golden_bullet ()
 	{
 		Airborne ();
 		var ship = Obj ("EnemyShip");
@@ -278,7 +278,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J21_boss_shoots_allies_then_fights_as_a_ship ()
+	public void Boss_shoots_allies_then_fights_as_a_ship ()
 	{
 		Airborne ();
 		var boss = Obj ("Boss");
@@ -293,7 +293,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J22_ally_creeps_takes_over_attacks_and_is_shot_down ()
+	public void Ally_creeps_takes_over_attacks_and_is_shot_down ()
 	{
 		Load (1);
 		var ally = Obj ("Ally");
@@ -323,7 +323,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J23_first_hit_burns_second_explodes_the_jet ()
+	public void First_hit_burns_second_explodes_the_jet ()
 	{
 		Airborne ();
 		var jet = Obj ("Jet");
@@ -341,7 +341,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J23_the_rock_blows_up_the_jet_and_the_own_ship_can_explode ()
+	public void The_rock_blows_up_the_jet_and_the_own_ship_can_explode ()
 	{
 		Airborne ();
 		var jet = Obj ("Jet");
@@ -354,7 +354,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J24_all_enemies_down_wins_unlocks_and_opens_the_next_card ()
+	public void All_enemies_down_wins_unlocks_and_opens_the_next_card ()
 	{
 		Load (0);
 		Engine.Frames (330);
@@ -382,7 +382,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J24_losing_the_jet_or_the_ship_fails_the_mission ()
+	public void Losing_the_jet_or_the_ship_fails_the_mission ()
 	{
 		Airborne ();
 		Obj ("Jet").SendMessage ("hit");
@@ -399,7 +399,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J25_camera_follows_and_the_world_moves_with_the_jet ()
+	public void Camera_follows_and_the_world_moves_with_the_jet ()
 	{
 		Airborne ();
 		var jet = Obj ("Jet");
@@ -419,7 +419,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J26_explosions_rubble_and_menu_sounds ()
+	public void Explosions_rubble_and_menu_sounds ()
 	{
 		Start ();
 		var boom = (GameObject)Object.Instantiate (Scenes.prefabs ["Explosion"], Vector3.zero, Quaternion.identity);
@@ -441,7 +441,7 @@ public class LevelTests
 	}
 
 	[Fact]
-	public void J27_level_one_restart_returns_to_the_menu ()
+	public void Level_one_restart_returns_to_the_menu ()
 	{
 		Airborne ();
 		Obj ("GameControl").SendMessage ("time_game_restart");

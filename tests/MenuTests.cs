@@ -6,7 +6,7 @@ using static Game;
 public class MenuTests
 {
 	[Fact]
-	public void J1_splash_then_menu_then_one_interstitial ()
+	public void Splash_then_menu_then_one_interstitial ()
 	{
 		Load (0);
 		Engine.Frames (310);
@@ -24,7 +24,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J2_music_and_sound_toggles_are_saved_and_mute_the_sources ()
+	public void Music_and_sound_toggles_are_saved_and_mute_the_sources ()
 	{
 		Menu ();
 		Engine.Tap (1135, 45);
@@ -50,7 +50,7 @@ public class MenuTests
 	[InlineData (8, "Pilot Officer")]
 	[InlineData (9, "Flight Lieutenant")]
 	[InlineData (36, "Air Chief Marshal")]
-	public void J3_rank_badge_follows_level_locker (int locker, string rank)
+	public void Rank_badge_follows_level_locker (int locker, string rank)
 	{
 		Menu (locker);
 		Assert.True (Drawn (rank));
@@ -58,7 +58,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J4_campaigns_wrap_lock_and_open_their_paged_lists ()
+	public void Campaigns_wrap_lock_and_open_their_paged_lists ()
 	{
 		Menu (15);
 		Engine.Tap (185, 435);
@@ -88,7 +88,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J5_su35_is_locked_below_15_and_the_choice_is_flown ()
+	public void Su35_is_locked_below_15_and_the_choice_is_flown ()
 	{
 		Menu (1);
 		Engine.Tap (1135, 435);
@@ -106,7 +106,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J6_open_card_launches_its_mission_locked_card_does_nothing ()
+	public void Open_card_launches_its_mission_locked_card_does_nothing ()
 	{
 		Menu (1);
 		Engine.Tap (350, 400);
@@ -129,7 +129,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J7_training_button_loads_scene_24 ()
+	public void Training_button_loads_scene_24 ()
 	{
 		Menu ();
 		Engine.Tap (640, 740);
@@ -139,7 +139,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J8_links_open_their_addresses ()
+	public void Links_open_their_addresses ()
 	{
 		Menu ();
 		Engine.Tap (145, 740);
@@ -148,7 +148,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J9_escape_on_the_menu_shows_an_ad_and_quits_3s_later ()
+	public void Escape_on_the_menu_shows_an_ad_and_quits_3s_later ()
 	{
 		Menu ();
 		Engine.Frames (60);
@@ -161,7 +161,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J10_sea_menus_pages_slide_and_cards_log ()
+	public void Sea_menus_pages_slide_and_cards_log ()
 	{
 		Load (32);
 		for (int i = 0; i < 7; i++) Engine.Tap (1220, 625);

@@ -12,7 +12,7 @@ public class TrainingTests
 	}
 
 	[Fact]
-	public void J28_training_steps_to_you_have_done ()
+	public void Training_steps_to_you_have_done ()
 	{
 		Load (24);
 		Engine.Frames (10);
@@ -49,7 +49,7 @@ public class TrainingTests
 	}
 
 	[Fact]
-	public void J28_the_cube_blows_up_a_jet_that_touches_it_and_the_training_fails ()
+	public void The_cube_blows_up_a_jet_that_touches_it_and_the_training_fails ()
 	{
 		Start (24);
 		Engine.Frames (60);
